@@ -1,0 +1,6 @@
+public enum OperationScoreType
+{
+	Prefect,
+	Good,
+	Miss
+}
