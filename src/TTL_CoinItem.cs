@@ -33,10 +33,12 @@ public class TTL_CoinItem : MonoBehaviour {
 	IEnumerator ICreateCoinEffect()
 	{		
 		SetProperty ();
+		List<RectTransform> effectList = new List<RectTransform>();
 		for(int i =0;i < 5;++i)
 		{
 			GameObject coin01 = Instantiate(coinImagePrefab) as GameObject;
 			coin01.SetActive(true);
+			effectList.Add(coin01.GetComponent<RectTransform>());
 			coin01.GetComponent<RectTransform>().parent = partent;
 			coin01.GetComponent<RectTransform>().localScale = Vector3.zero;
 			// Icons scatter up to 85 units each way around inintPos.
@@ -45,23 +47,21 @@ public class TTL_CoinItem : MonoBehaviour {
 			coin01.GetComponent<RectTransform>().localEulerAngles = new Vector3(0,0,Random.Range(-15,15));
 			yield return new WaitForSeconds(0.05f);
 		}
-		// GetComponentsInChildren includes the parent itself at index 0, so the loops below start
-		// at 1; every other RectTransform under the parent is moved, including nested children and
-		// anything placed there by other code.
-		RectTransform[] effectArray = partent.GetComponentsInChildren<RectTransform>();
-		for(int i = 1;i < effectArray.Length;++i)
+		// Only this run's icons are moved, so runs that overlap leave each other's icons alone.
+		RectTransform[] effectArray = effectList.ToArray();
+		for(int i = 0;i < effectArray.Length;++i)
 		{
 			effectArray[i].GetComponent<RectTransform>().DOLocalMove(targetPos.localPosition,0.3f);
 		}
 		// The scale-down starts 0.25s into the 0.3s move, so coins shrink while still arriving at
 		// the counter.
 		yield return new WaitForSeconds(0.25f);
-		for(int i = 1;i < effectArray.Length;++i)
+		for(int i = 0;i < effectArray.Length;++i)
 		{
 			effectArray[i].GetComponent<RectTransform>().DOScale(0,0.15f);
 		}
 		yield return new WaitForSeconds(0.15f);
-		for(int i = 1;i < effectArray.Length;++i)
+		for(int i = 0;i < effectArray.Length;++i)
 		{
 			Destroy(effectArray[i].gameObject);
 		}

@@ -25,6 +25,7 @@ namespace UnityEngine
 			Transform t = ((GameObject)obj).transform;
 			t.parent = null;
 			Engine.scene.Remove(t);
+			t.gameObject.components.Clear();
 		}
 	}
 	public class GameObject : Object

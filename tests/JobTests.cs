@@ -3,7 +3,7 @@ using Xunit;
 public class JobTests
 {
 	[Theory]
-	[InlineData(false, 1, 1)]
+	[InlineData(false, 1, 2)]
 	[InlineData(true, 6, 0)]
 	public void CoinEffect(bool stop, int left, int coins)
 	{
@@ -13,7 +13,7 @@ public class JobTests
 		RectTransform[] icons = scene.coinItem.partent.GetComponentsInChildren<RectTransform>();
 		Assert.All(icons[1..], i => Assert.InRange(i.localPosition.x, 15, 185));
 		Assert.All(icons[1..], i => Assert.InRange(i.localPosition.y, 15, 185));
-		if (stop) scene.coinItem.PlayEatAnimation(false);
+		scene.coinItem.PlayEatAnimation(!stop);
 		scene.Frames(20);
 		Assert.Equal(left, icons[0].GetComponentsInChildren<RectTransform>().Length);
 		Assert.Equal(coins, TTL_PlayerInfo._Instance.coin);
