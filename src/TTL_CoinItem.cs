@@ -36,7 +36,7 @@ public class TTL_CoinItem : MonoBehaviour {
 		List<RectTransform> effectList = new List<RectTransform>();
 		for(int i =0;i < 5;++i)
 		{
-			GameObject coin01 = Instantiate(coinImagePrefab) as GameObject;
+			GameObject coin01 = Instantiate(coinImagePrefab);
 			coin01.SetActive(true);
 			effectList.Add(coin01.GetComponent<RectTransform>());
 			coin01.GetComponent<RectTransform>().parent = partent;
@@ -51,14 +51,14 @@ public class TTL_CoinItem : MonoBehaviour {
 		RectTransform[] effectArray = effectList.ToArray();
 		for(int i = 0;i < effectArray.Length;++i)
 		{
-			effectArray[i].GetComponent<RectTransform>().DOLocalMove(targetPos.localPosition,0.3f);
+			effectArray[i].DOLocalMove(targetPos.localPosition,0.3f);
 		}
 		// The scale-down starts 0.25s into the 0.3s move, so coins shrink while still arriving at
 		// the counter.
 		yield return new WaitForSeconds(0.25f);
 		for(int i = 0;i < effectArray.Length;++i)
 		{
-			effectArray[i].GetComponent<RectTransform>().DOScale(0,0.15f);
+			effectArray[i].DOScale(0,0.15f);
 		}
 		yield return new WaitForSeconds(0.15f);
 		for(int i = 0;i < effectArray.Length;++i)
