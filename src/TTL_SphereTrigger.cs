@@ -74,15 +74,15 @@ public class TTL_SphereTrigger : MonoBehaviour
         switch (_state)
         {
             case OperationScoreType.Prefect:
-                TTL_GameManager._Instance.ShowOperationScore(0);
+                TTL_GameManager._Instance.ShowOperationScore((int)OperationScoreType.Prefect);
                 SetAnimation();
                 break;
             case OperationScoreType.Good:
-                TTL_GameManager._Instance.ShowOperationScore(1);
+                TTL_GameManager._Instance.ShowOperationScore((int)OperationScoreType.Good);
                 SetAnimation();
                 break;
             case OperationScoreType.Miss:
-                TTL_GameManager._Instance.ShowOperationScore(2);
+                TTL_GameManager._Instance.ShowOperationScore((int)OperationScoreType.Miss);
                 break;
         }
     }
