@@ -1,6 +1,6 @@
 using UnityEngine;
 using Xunit;
-public class JobTests
+public class TTL_ScriptTests
 {
 	[Theory]
 	[InlineData(false, 1, 2)]
